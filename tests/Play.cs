@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts as a new run of the game: an empty prefs file, the host's main scene loaded,
+/// and what the stand-ins print caught in output.
+/// </summary>
+public abstract class Play : IDisposable
+{
+    readonly TextWriter console = Console.Out;
+    protected readonly StringWriter output = new StringWriter();
+
+    protected Play()
+    {
+        PlayerPrefs.path = Path.GetTempFileName();
+        Time.timeScale = 1;
+        gameController.currentMode = GameMode.menu;
+        Console.SetOut(output);
+        Host.LoadScene();
+    }
+
+    public void Dispose()
+    {
+        Console.SetOut(console);
+        File.Delete(PlayerPrefs.path);
+    }
+
+    protected static gameController Game => gameController.instance;
+    protected static gamePanel Gm => UIController.instance.gm;
+
+    /// <summary>
+    /// Shows GamePanel with level index in play, as level select leaves it; the level's objects
+    /// go under the returned root, and Load puts it in the scene.
+    /// </summary>
+    protected static GameObject Level(int index)
+    {
+        Game.level = index;
+        gameController.currentMode = GameMode.game;
+        UIController.instance.GamePanel.SetActive(true);
+        return Game.levelPre = new GameObject("Level" + (index + 1));
+    }
+
+    protected static void Load(GameObject level) => level.transform.parent = UIController.instance.level.transform;
+    protected static T Add<T>(GameObject parent, string name) where T : Component, new() => Host.Fill(Host.Add<T>(parent, name));
+    protected static void Click(Component button) => Assert.True(Host.Click(button.gameObject.name));
+
+    /// <summary>
+    /// Sends the trigger message that physics would send to zone for other, tagged tag.
+    /// </summary>
+    protected static void Trigger(string message, Component zone, Component other, string tag)
+    {
+        other.tag = tag;
+        zone.gameObject.SendMessage("OnTrigger" + message + "2D", other.GetComponent<Collider2D>() ?? other.gameObject.AddComponent<Collider2D>());
+    }
+
+    protected static void Down(object target) => ((IPointerDownHandler)target).OnPointerDown(new PointerEventData());
+    protected static void Up(object target) => ((IPointerUpHandler)target).OnPointerUp(new PointerEventData());
+}
