@@ -18,9 +18,17 @@ public abstract class Play : IDisposable
     protected Play()
     {
         PlayerPrefs.path = Path.GetTempFileName();
+        Console.SetOut(output);
+        Restart();
+    }
+
+    /// <summary>
+    /// The game starts again, as a new process with the same prefs file.
+    /// </summary>
+    protected static void Restart()
+    {
         Time.timeScale = 1;
         gameController.currentMode = GameMode.menu;
-        Console.SetOut(output);
         Host.LoadScene();
     }
 
@@ -31,7 +39,31 @@ public abstract class Play : IDisposable
     }
 
     protected static gameController Game => gameController.instance;
+    protected static choseLevelPanel Chose => UIController.instance.choselevel;
     protected static gamePanel Gm => UIController.instance.gm;
+
+    /// <summary>
+    /// Clicks the active button of that name, as the host's click command does; returns the screen.
+    /// </summary>
+    protected static string Tap(string name)
+    {
+        Assert.True(Host.Click(name), name);
+        return Host.ScreenLine();
+    }
+
+    /// <summary>
+    /// A new run with that balance and the level before index passed, where the player picks
+    /// level index in level select.
+    /// </summary>
+    protected static string Enter(int index, int coins)
+    {
+        PlayerPrefs.SetInt(memoryMessage.COIN, coins);
+        PlayerPrefs.SetInt(memoryMessage.LEVEL + (index - 1), 1);
+        Restart();
+        Host.Wait(3.1f);
+        Tap("btnPlay");
+        return Tap("btnLevel" + (index + 1));
+    }
 
     /// <summary>
     /// Shows GamePanel with level index in play, as level select leaves it; the level's objects
