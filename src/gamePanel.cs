@@ -180,8 +180,8 @@ public class gamePanel : BasePanel
 
     }
     /// <summary>
-    /// Leaves for level select. Clearing isFail, isWin and isTest here keeps old state out of the
-    /// next level picked.
+    /// Leaves for level select. Clearing isFail, isWin and isTest, and the bought hint, here keeps
+    /// old state out of the next level picked.
     /// </summary>
     void ChoseLevelClick()
     {
@@ -194,6 +194,8 @@ public class gamePanel : BasePanel
         UIController.instance.GamePanel.SetActive(false);
         UIController.instance.choseLevelPanel.SetActive(true);
         Destroy(gameController.instance.levelPre);
+        btnPromptOver.gameObject.SetActive(false);
+        btnPromptCost.gameObject.SetActive(true);
         gameController.instance.isTest = false;
     }
     void PauseCloseClick()
@@ -358,12 +360,12 @@ public class gamePanel : BasePanel
             imgLevel13.gameObject.SetActive(false);
             txtPrompt.gameObject.SetActive(true);
         }
-        else if (gameController.instance.level == 18)
+        else if (gameController.instance.level == 17)
         {
             imgLevel18.gameObject.SetActive(false);
             txtPrompt.gameObject.SetActive(true);
         }
-        else if (gameController.instance.level == 20)
+        else if (gameController.instance.level == 19)
         {
             imgLevel20.gameObject.SetActive(false);
             txtPrompt.gameObject.SetActive(true);

@@ -19,6 +19,14 @@ public class moreGamePanel : BasePanel
         btnB.onClick.AddListener(MoreGameBClick);
         btnClose.onClick.AddListener(CloseClick);
     }
+    // Update is called once per frame
+    void Update()
+    {
+        if (UIController.instance.moreGamePanel.activeSelf)
+        {
+            Back();
+        }
+    }
 
 
 
