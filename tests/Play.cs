@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -79,7 +80,18 @@ public abstract class Play : IDisposable
 
     protected static void Load(GameObject level) => level.transform.parent = UIController.instance.level.transform;
     protected static T Add<T>(GameObject parent, string name) where T : Component, new() => Host.Fill(Host.Add<T>(parent, name));
-    protected static void Click(Component button) => Assert.True(Host.Click(button.gameObject.name));
+    protected static void Click(Button button)
+    {
+        button.onClick.Invoke();
+        Host.Wait(Host.Step);
+    }
+
+    protected static Transform At(float x, float y)
+    {
+        Transform point = new GameObject("at").transform;
+        point.position = new Vector3(x, y);
+        return point;
+    }
 
     /// <summary>
     /// Sends the trigger message that physics would send to zone for other, tagged tag.
@@ -90,6 +102,7 @@ public abstract class Play : IDisposable
         zone.gameObject.SendMessage("OnTrigger" + message + "2D", other.GetComponent<Collider2D>() ?? other.gameObject.AddComponent<Collider2D>());
     }
 
+    protected static void PointerEnter(object target) => ((IPointerEnterHandler)target).OnPointerEnter(new PointerEventData());
     protected static void Down(object target) => ((IPointerDownHandler)target).OnPointerDown(new PointerEventData());
     protected static void Up(object target) => ((IPointerUpHandler)target).OnPointerUp(new PointerEventData());
 }
