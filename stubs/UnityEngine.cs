@@ -376,11 +376,6 @@ namespace UnityEngine
 
         public int childCount => children.Count;
 
-        public Transform GetChild(int index)
-        {
-            return children[index];
-        }
-
         public void Translate(Vector3 translation)
         {
             position += translation;
