@@ -107,7 +107,6 @@ public class PanelTests : Play
         Assert.Equal(14, PlayerPrefs.GetInt(memoryMessage.COIN));
         Assert.Equal(1, PlayerPrefs.GetInt(memoryMessage.LEVEL + "2"));
         Assert.Contains("txtLevel=3", Tap("btnPassWR"));
-        Tap("btnPassLevel");
         Assert.Contains("unPassLevelObj", Tap("btnPassLevel"));
         Assert.Contains("NoAdvObj", Tap("btnUnPassAdv"));
     }
