@@ -9,6 +9,7 @@ public class menuPanel : BasePanel
     public Button btnPlay;
     public Button btnProducer;
     public Button btnMoreGame;
+    int hiddenFrame = -1;
     private void Awake()
     {
         btnPlay.onClick.AddListener(PlayClick);
@@ -18,10 +19,18 @@ public class menuPanel : BasePanel
     // Update is called once per frame
     void Update()
     {
-        // Back is polled only while the menu is active, so Escape on other screens does not quit.
+        // Back is polled only while the menu is active, so Escape on other screens does not quit,
+        // and not in the frame after it was hidden, so the Escape that brought it back does not.
         if (UIController.instance.menuPanel.activeSelf)
         {
-            Back();
+            if (hiddenFrame < Time.frameCount - 1)
+            {
+                Back();
+            }
+        }
+        else
+        {
+            hiddenFrame = Time.frameCount;
         }
     }
     void PlayClick()

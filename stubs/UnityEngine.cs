@@ -47,6 +47,7 @@ namespace UnityEngine
         public static void Frame(float step)
         {
             Time.deltaTime = step * Time.timeScale;
+            Time.frameCount++;
             List<MonoBehaviour> running = Objects().Where(o => o.activeInHierarchy)
                 .SelectMany(o => o.Components.OfType<MonoBehaviour>()).Where(b => b.enabled && b.awake).ToList();
             foreach (MonoBehaviour behaviour in running)
@@ -496,6 +497,10 @@ namespace UnityEngine
         /// </summary>
         public static float deltaTime;
         public static float timeScale = 1;
+        /// <summary>
+        /// The number of frames begun; Engine.Frame counts them.
+        /// </summary>
+        public static int frameCount;
     }
 
     public enum KeyCode

@@ -28,11 +28,18 @@ public class ScreenTests : Play
     }
 
     [Fact]
-    public void CreditsCloseReturnsToMenu()
+    public void CreditsCloseOrBackReturnsToMenu()
     {
         Host.Wait(3.1f);
         Tap("btnProducer");
         Assert.StartsWith("screen: menuPanel |", Tap("btnClose"));
+        // The menu's script on an object that stays active and updates after the credits panel.
+        GameObject script = new GameObject("menuScript");
+        Host.Fill(script.AddComponent<menuPanel>());
+        script.transform.parent = UIController.instance.transform;
+        Tap("btnProducer");
+        Assert.StartsWith("screen: menuPanel |", Host.Command("back"));
+        Assert.DoesNotContain("Quit", output.ToString());
     }
 
     [Fact]
