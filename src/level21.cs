@@ -37,7 +37,7 @@ public class level21 : MonoBehaviour
             }
             else {
                 timer = 0;
-                // isOver is never reset, so this swap reruns every 1.5 s with the current index.
+                isOver = false;
                 if (index == 2)
                 {
                     txtQue.text = "2.针灸疗法最早见于哪本医书";

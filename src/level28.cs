@@ -35,11 +35,11 @@ public class level28 : MonoBehaviour
             // Needs at least 5 sprites; with speed 0.1 the win comes about 0.5 s after lighting.
             if (frameCount < 5)
             {
+                imgFire.sprite = sprite[frameCount];
                 timer += Time.deltaTime;
 
                 if (timer >= speed)
                 {
-                    imgFire.sprite = sprite[frameCount];
                     timer = 0;
 
                     frameCount++;
