@@ -9,16 +9,16 @@ public class level17 : MonoBehaviour
     public Button btnWallet;
     public Image[] imgNoFly;
     public Image[] imgFly;
-    float graity;
+    float gravity;
     void Awake()
     {
-        graity = 0;
+        gravity = 0;
         btnWallet.onClick.AddListener(WalletClick);
     }
     void Update()
     {
-        graity = Input.acceleration.x;
-        if (graity < -0.5f || graity > 0.5f) {
+        gravity = Input.acceleration.x;
+        if (gravity < -0.5f || gravity > 0.5f) {
             // imgNoFly must be at least as long as imgFly. The swap never reverts.
             for (int i = 0; i < imgFly.Length; i++)
             {
